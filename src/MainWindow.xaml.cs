@@ -19,6 +19,7 @@ using System.Xml;
 using Vlc.DotNet.Core;
 using Vlc.DotNet.Core.Interops.Signatures.LibVlc.MediaListPlayer;
 using Vlc.DotNet.Core.Medias;
+using Vlc.DotNet.Wpf;
 using WpfAnimatedGif;
 
 namespace ValneVia

@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace ValneVia
+{
+    public partial class App : Application
+    {
+    }
+}
