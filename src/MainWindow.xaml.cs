@@ -3429,7 +3429,8 @@ namespace ValneVia
 
         private void search_TextChanged(object sender, TextChangedEventArgs e)
         {
-            Playlist_click(sender, e);
+            if (!splaylist.IsChecked)
+                Playlist_click(sender, e);
                 DataTable newDt = new DataTable();
                 try
                 {
