@@ -2117,7 +2117,7 @@ namespace ValneVia
 
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    listBox1.SelectedIndex = count+1;
+                    listBox1.SelectedIndex = count;
                     if (listBox1.SelectedItem.ToString() == dt.Rows[i]["Music"].ToString())
                     {
                     ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
@@ -2139,7 +2139,7 @@ namespace ValneVia
             {
                 try
                 {
-                    listBox1.SelectedIndex = count+1;
+                    listBox1.SelectedIndex = count;
                     var selected=listBox1.SelectedItem.ToString();
                 }
                 catch (Exception ex) { }
