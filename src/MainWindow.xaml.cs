@@ -2254,47 +2254,32 @@ namespace ValneVia
 
         private void Faster_speed_click(object sender, EventArgs e)
         {
-            if (faster == 0) { faster++; }
-            else
-            {
-                double fast = faster+ 0.4;
-                faster++;
-            }
+            faster++;
+            myVlcControl.Rate += 0.4f;
         }
 
         private void Fasterfine_speed_click(object sender, EventArgs e)
         {
-            if (faster == 0) { faster++; }
-            else
-            {
-                double fast = faster + 0.4;
-                faster++;
-            }
+            faster++;
+            myVlcControl.Rate += 0.4f;
         }
 
         private void Normal_speed_click(object sender, EventArgs e)
         {
                 faster = 0;
+                myVlcControl.Rate = 1;
         }
 
         private void Slower_speed_click(object sender, EventArgs e)
         {
-            if (faster == 0) { faster--; }
-            else
-            {
-                double fast = faster - 0.3;
-                faster--;
-            }
+            faster--;
+            myVlcControl.Rate -= 0.3f;
         }
 
         private void Slowerfine_speed_click(object sender, EventArgs e)
         {
-            if (faster == 0) { faster--; }
-            else
-            {
-                double fast = faster - 0.1;
-                faster--;
-            }
+            faster--;
+            myVlcControl.Rate -= 0.1f;
         }
 
         private void SlideForward_click(object sender, EventArgs e)//Forwarding every 0.2 positions
