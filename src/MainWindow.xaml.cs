@@ -2212,15 +2212,47 @@ namespace ValneVia
             {
                 DataSet dss = new DataSet();
                 dss.ReadXml(dirpath);
+                listBox3.Items.Clear();
+                foreach (DataRow row in dss.Tables[0].Rows)
+                {
+                    listBox3.Items.Add(row["Dir"].ToString());
+                }
+                remfolgrd.Visibility = Visibility.Visible;
             }
             catch { System.Windows.Forms.MessageBox.Show("No more folder exists in player firstly you choose a folder!"); }
         }
         public void btn_remfol_can_click(object sender, EventArgs e)
         {
+            remfolgrd.Visibility = Visibility.Hidden;
         }
 
         public void btn_remfol(object sender, EventArgs e)
         {
+            if (listBox3.SelectedItems.Count > 0)
+            {
+                XmlDocument xmldoc = new XmlDocument();
+                xmldoc.Load(dirpath);
+                XmlElement lname = null;
+                foreach (XmlElement record in xmldoc.SelectNodes("Records/Record"))
+                {
+                    XmlNode dir = record.SelectSingleNode("Dir");
+                    if (dir != null && dir.InnerText == listBox3.SelectedItem.ToString())
+                    {
+                        lname = record;
+                        break;
+                    }
+                }
+                if (lname != null)
+                    lname.ParentNode.RemoveChild(lname);
+                xmldoc.Save(dirpath);
+                remfolgrd.Visibility = Visibility.Hidden;
+                listBox1.Items.Clear();
+                AddLib();
+            }
+            else
+            {
+                System.Windows.Forms.MessageBox.Show("Please select a folder path to remove from music library !");
+            }
         }
         private void RadioButton_Checked_1(object sender, RoutedEventArgs e)
         {            
