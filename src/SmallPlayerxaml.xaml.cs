@@ -57,10 +57,10 @@ namespace ValneVia
             {
                 //! Salva
                 mciSendString("save Som \"" + Salvar.FileName + "\"", null, 0, 0);
-
-                //! Fecha o microfone
-                mciSendString("close Som", null, 0, 0);
             }
+
+            //! Fecha o microfone
+            mciSendString("close Som", null, 0, 0);
         }
 
         //! Botao de Tocar
