@@ -349,6 +349,7 @@ namespace ValneVia
                     {
                         fileIsPlaying = true;
                         myVlcControl.Play();
+                        pause = 0;
                         Playit.Visibility = Visibility.Hidden;
                         Pauseit.Visibility = Visibility.Visible;
 
@@ -362,13 +363,13 @@ namespace ValneVia
                         Playit.Visibility = Visibility.Hidden;
                         Pauseit.Visibility = Visibility.Visible;
 
-                        Play.IsChecked = false;
-                        Play1.IsChecked = false;
-                        Play2.IsChecked = false;
+                        Play.IsChecked = true;
+                        Play1.IsChecked = true;
+                        Play2.IsChecked = true;
 
-                        Pause.IsChecked = true;
-                        Pause2.IsChecked = true;
-                        Pause1.IsChecked = true;
+                        Pause.IsChecked = false;
+                        Pause2.IsChecked = false;
+                        Pause1.IsChecked = false;
                         Stop.IsChecked = false;
 
                         Stop2.IsChecked = false;
@@ -544,6 +545,7 @@ namespace ValneVia
             {
                 fileIsPlaying = true;
                 myVlcControl.Play();
+                pause = 0;
                 Playit.Visibility = Visibility.Hidden;
                 Pauseit.Visibility = Visibility.Visible;
 
@@ -556,12 +558,12 @@ namespace ValneVia
                 Playit.Visibility = Visibility.Hidden;
                 Pauseit.Visibility = Visibility.Visible;
 
-                Play.IsChecked = false;
-                Play1.IsChecked = false;
-                Play2.IsChecked = false;
-                Pause.IsChecked = true;
-                Pause2.IsChecked = true;
-                Pause1.IsChecked = true;
+                Play.IsChecked = true;
+                Play1.IsChecked = true;
+                Play2.IsChecked = true;
+                Pause.IsChecked = false;
+                Pause2.IsChecked = false;
+                Pause1.IsChecked = false;
                 Stop.IsChecked = false;
                 Stop2.IsChecked = false;
                 return;
@@ -797,7 +799,7 @@ namespace ValneVia
             double height = vlcsize.Height;
             double width = vlcsize.Width;
             myVlcControl.VideoProperties.AspectRatio = "4:3";
-            width = height / 1.33;
+            width = height * 1.33;
             vlc.Height = height;
             vlc.Width = width;
             defaultratio.IsChecked = false;
@@ -984,11 +986,11 @@ namespace ValneVia
             myVlcControl.PositionChanged -= VlcControlOnPositionChanged;
 
         }
-        private void cn_grid_mousemove(object sender, MouseEventArgs e)//toggles the control panel while in fullscreen
+        private void cn_grid_mousemove(object sender, MouseEventArgs e)//while in fullscreen, shows the control panel when the mouse is over it and hides it elsewhere
         {
           if(fullScreen == true)
             {
-                if (Cn_grid.Visibility == Visibility.Hidden)
+                if (e.GetPosition(vlc).Y >= vlc.ActualHeight - Cn_grid.ActualHeight)
                 {
                     Cn_grid.Visibility = Visibility.Visible;
 
@@ -1162,6 +1164,7 @@ namespace ValneVia
                 }
             };
             myVlcControl.PlaybackMode = PlaybackModes.Loop;
+            myVlcControl.Media = media;
             myVlcControl.Play();
         }
 
@@ -1469,7 +1472,7 @@ namespace ValneVia
             }
             vvolume.Value = sliderVolume.Value;
             progcount.Text = "Volume Level    " + sliderVolume.Value + " %";
-            if (e.Delta<0)
+            if (e.Delta>0)
             {
                 sliderVolume.Value = Convert.ToInt32(sliderVolume.Value) + 1;
                 myVlcControl.AudioProperties.Volume = Convert.ToInt32(sliderVolume.Value);
@@ -2571,6 +2574,7 @@ namespace ValneVia
             WindowState = System.Windows.WindowState.Normal;
             exitfullscreen.Visibility = Visibility.Hidden;
             fullscreen.Visibility = Visibility.Visible;
+            fullScreen = false;
         }
 
         private void Fitscreen_click(object sender, RoutedEventArgs e)
@@ -2744,6 +2748,7 @@ namespace ValneVia
 
         private void listBox1_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            pause = 0;
             addfav.Visibility = Visibility.Visible;
             remfav.Visibility = Visibility.Hidden;
         }
@@ -3201,6 +3206,7 @@ namespace ValneVia
                 {
                     fileIsPlaying = true;
                     myVlcControl.Play();
+                    pause = 0;
                     Playit.Visibility = Visibility.Hidden;
                     Pauseit.Visibility = Visibility.Visible;
                     
@@ -3210,12 +3216,12 @@ namespace ValneVia
                     ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
                     controller.Play();
                     controller1.Play();
-                    Play.IsChecked = false;
-                    Play1.IsChecked = false;
-                    Play2.IsChecked = false;
-                    Pause.IsChecked = true;
-                    Pause2.IsChecked = true;
-                    Pause1.IsChecked = true;
+                    Play.IsChecked = true;
+                    Play1.IsChecked = true;
+                    Play2.IsChecked = true;
+                    Pause.IsChecked = false;
+                    Pause2.IsChecked = false;
+                    Pause1.IsChecked = false;
                     Stop.IsChecked = false;
 
                     Stop2.IsChecked = false;
@@ -3404,7 +3410,7 @@ namespace ValneVia
         }
         private void ChangeMediaSpeedRatio(object sender, RoutedPropertyChangedEventArgs<double> args)
         {
-            myVlcControl.Rate = (float)(int)speedRatioSlider.Value;
+            myVlcControl.Rate = (float)speedRatioSlider.Value;
         }
         private void Image_MouseDown(object sender, MouseButtonEventArgs e)
         {
