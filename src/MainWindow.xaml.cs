@@ -3415,7 +3415,7 @@ namespace ValneVia
         private void Image_MouseDown(object sender, MouseButtonEventArgs e)
         {
             myVlcControl.Rate = 1;
-            speedRatioSlider.Value = (double)1;
+            speedRatioSlider.Value = 1;
         }
 
         private void Image_MouseDown_1(object sender, MouseButtonEventArgs e)
@@ -3429,7 +3429,7 @@ namespace ValneVia
         {
             if (isDragging)
             {
-                myVlcControl.Position = (float)((float)(int)sliderPosition.Value);
+                myVlcControl.Position = (float)(int)sliderPosition.Value;
                 myVlcControl.Position = (float)sliderPosition.Value;
                 fileIsPlaying = true;
             }
@@ -3445,7 +3445,7 @@ namespace ValneVia
 
         private void seekSlider_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            myVlcControl.Position = (float)((float)(int)sliderPosition.Value);
+            myVlcControl.Position = (float)(int)sliderPosition.Value;
             myVlcControl.Position = (float)sliderPosition.Value;
             fileIsPlaying = false;
         }
