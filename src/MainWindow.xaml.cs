@@ -298,7 +298,6 @@ namespace ValneVia
 
         public void FullScreen()
         {
-            Thickness t = vlc.Margin;
             layout.Children.Remove(myVlcControl);
             this.Content = layout;
             WindowStyle = System.Windows.WindowStyle.None; //removing the default wiindow options like minimize and maximize
@@ -517,8 +516,6 @@ namespace ValneVia
                         listBox1.Items.Add(path[arrLen - 1]);
                         ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
                         ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                        ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
 
                         myVlcControl.Media =
                  new PathMedia(dt.Rows[dt.Rows.Count - 1]["Path"].ToString());
@@ -749,7 +746,6 @@ namespace ValneVia
         private void MediaOnParsedChanged(MediaBase sender, VlcEventArgs<int> e)
         {
             textBlock.Text = string.Format("Duration: {0:00}:{1:00}:{2:00}", myVlcControl.Media.Duration.Hours, myVlcControl.Media.Duration.Minutes, myVlcControl.Media.Duration.Seconds);
-            int volumeVal = myVlcControl.AudioProperties.Volume;
             
         }
 
@@ -1056,8 +1052,6 @@ namespace ValneVia
 
                                     ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
                                     ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                    ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                                     ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
                                     myVlcControl.Play();
                                 }
                             }
@@ -1080,10 +1074,8 @@ namespace ValneVia
 
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
                                     ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                    ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
                                     myVlcControl.Play();
                                       ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                     ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
                                 }
                             }
                         }
@@ -1109,9 +1101,7 @@ namespace ValneVia
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
 
                                     ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                    ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
                                      ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                     ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
                                     myVlcControl.Play();
                                 }
                             }
@@ -1135,9 +1125,7 @@ namespace ValneVia
 
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
                                     ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                    ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
                                      ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                     ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
                                     myVlcControl.Play();
                                 }
                             }
@@ -1193,7 +1181,6 @@ namespace ValneVia
                                         ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
                                         ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
                                         ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                        ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
                                         controller.Play();
                                     }
                                 }
@@ -1221,7 +1208,6 @@ namespace ValneVia
                                         ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
                                         ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
                                         ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                        ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
                                         controller.Play();
                                     }
                                 }
@@ -1320,9 +1306,7 @@ namespace ValneVia
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
 
                                     ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                   ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
                                     ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                     ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
                                     myVlcControl.Play();
                                 }
                             }
@@ -1344,9 +1328,7 @@ namespace ValneVia
 
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
                                     ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                    ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
                                     ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                     ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
                                     myVlcControl.Play();
                                 }
                             }
@@ -1372,9 +1354,7 @@ namespace ValneVia
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
 
                                     ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                     ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
                                     ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                     ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
                                     myVlcControl.Play();
                                 }
                             }
@@ -1398,9 +1378,7 @@ namespace ValneVia
 
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
                                     ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                   ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
                                     ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                     ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
                                     myVlcControl.Play();
                                 }
                             }
@@ -1439,9 +1417,7 @@ namespace ValneVia
                     myVlcControl.Media = new PathMedia(file);//parsing it to vlccontrol 
                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
                     ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                    ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
                     ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                    ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
                     myVlcControl.Play();
                 }
                 e.Handled = true;
@@ -1503,7 +1479,6 @@ namespace ValneVia
                 {
                     if (!fullScreen)
                     {
-                        Thickness t = vlc.Margin;
                         layout.Children.Remove(myVlcControl);
                         menu.Visibility = Visibility.Hidden;
                         Cn_grid.Visibility = Visibility.Hidden;
@@ -1522,7 +1497,6 @@ namespace ValneVia
                     {
                         try
                         {
-                            Thickness t = vlc.Margin;
                             Content = layout;
                             layout.Children.Add(myVlcControl);
                             menu.Visibility = Visibility.Visible;
@@ -1572,7 +1546,6 @@ namespace ValneVia
                 {
                     if (!fullScreen)
                     {
-                        Thickness t = vlc.Margin;
                         layout.Children.Remove(myVlcControl);
                         menu.Visibility = Visibility.Hidden;
                         Cn_grid.Visibility = Visibility.Hidden;
@@ -1591,7 +1564,6 @@ namespace ValneVia
                     }
                     else
                     {
-                        Thickness t = vlc.Margin;
                         Content = layout;
                         layout.Children.Add(myVlcControl);
                         menu.Visibility = Visibility.Visible;
@@ -1978,15 +1950,11 @@ namespace ValneVia
                 fileDialog.DefaultExt = "*.*";
                 fileDialog.Filter = "Media(*.*)|*.*";
                 fileDialog.ShowDialog();
-                string[] path1 = fileDialog.FileName.ToString().Split('\\');
-                int arrLen1 = path1.Length;
                 myVlcControl.Media =
                   new PathMedia(fileDialog.FileName.ToString());
                 myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
                 ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
                  ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                  ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
                 myVlcControl.Play();
                 Playit.Visibility = Visibility.Hidden;
                 Pauseit.Visibility = Visibility.Visible;
@@ -2029,11 +1997,8 @@ namespace ValneVia
                   new PathMedia(fileDialog.FileName.ToString());
                 myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
                 ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
                 ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
                 myVlcControl.Play();
-               int index= myVlcControl.AudioProperties.Track;
                string[] path1 = fileDialog.FileName.ToString().Split('\\');
                arrlen = path1.Length;
                listBox1.SelectedItem = path1[arrlen - 1].ToString();
@@ -2171,9 +2136,7 @@ namespace ValneVia
                                 myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
 
                                 ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
                                 ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
                                 myVlcControl.Play();
                             }
                         }
@@ -2197,9 +2160,7 @@ namespace ValneVia
                                 myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
 
                                 ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
                                 ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
                                 myVlcControl.Play();
                             }
                         }
@@ -2603,7 +2564,6 @@ namespace ValneVia
             }
             else
             {
-                Thickness t = vlc.Margin;
                 menu.Visibility = Visibility.Visible;
                 Cn_grid.Visibility = Visibility.Visible;
                 listofplay.Visibility = Visibility.Visible;
@@ -2824,8 +2784,6 @@ namespace ValneVia
 
                                     ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
                                     ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                    ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                                    ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
                                     myVlcControl.Play();
                                 }
                             }
@@ -2847,9 +2805,7 @@ namespace ValneVia
 
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
                                     ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                    ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
                                     ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                    ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
                                     myVlcControl.Play();
                                 }
                             }
@@ -2876,8 +2832,6 @@ namespace ValneVia
 
                                     ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
                                     ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                    ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                                    ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
                                     myVlcControl.Play();
                                 }
                             }
@@ -2901,9 +2855,7 @@ namespace ValneVia
 
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
                                     ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                    ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
                                     ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                    ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
                                     myVlcControl.Play();
                                 }
                             }
@@ -3073,8 +3025,6 @@ namespace ValneVia
 
                                     ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
                                     ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                    ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                                    ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
                                     myVlcControl.Play();
                                 }
                             }
@@ -3097,8 +3047,6 @@ namespace ValneVia
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
                                     ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
                                     ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                    ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                                    ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
                                     myVlcControl.Play();
                                 }
                             }
@@ -3124,8 +3072,6 @@ namespace ValneVia
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
                                     ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
                                     ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                    ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                                    ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
                                     myVlcControl.Play();
                                 }
                             }
@@ -3150,8 +3096,6 @@ namespace ValneVia
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
                                     ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
                                     ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                    ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                                    ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
                                     myVlcControl.Play();
                                 }
                             }

@@ -69,7 +69,6 @@ namespace Vlc.DotNet.Wpf
     {
         public int Volume { get; set; }
         public bool IsMute { get; set; }
-        public int Track { get; set; }
     }
 
     public class VlcVideoProperties
