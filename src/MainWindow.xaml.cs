@@ -318,8 +318,8 @@ namespace ValneVia
         {
             if (Playit.Visibility == Visibility.Hidden)//playit is the image with play symbol
             {
-                ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+                ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+                ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
                 fileIsPlaying = false;
                 myVlcControl.Pause();
 
@@ -352,10 +352,10 @@ namespace ValneVia
                         Playit.Visibility = Visibility.Hidden;
                         Pauseit.Visibility = Visibility.Visible;
 
-                        ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                        ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                        ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+                        ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                        ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
+                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+                        ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
                         controller.Play();
                         controller1.Play();
 
@@ -381,10 +381,10 @@ namespace ValneVia
                         {
                             if (listBox1.SelectedItem.ToString() == dt.Rows[i]["Music"].ToString())
                             {
-                                ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                                ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+                                ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
+                                ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+                                ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
                                 controller.Play();
                                 controller1.Play();
                                 myVlcControl.Media =
@@ -416,10 +416,10 @@ namespace ValneVia
                             listBox1.SelectedIndex = 0;
                             if (listBox1.SelectedItem.ToString() == dt.Rows[i]["Music"].ToString())
                             {
-                                ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                                ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+                                ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
+                                ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+                                ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
                                 controller.Play();
                                 controller1.Play();
                                 myVlcControl.Media =
@@ -454,10 +454,10 @@ namespace ValneVia
                         listBox1.SelectedIndex = 0;
                         if (listBox1.SelectedItem.ToString() == dt.Rows[i]["Music"].ToString())
                         {
-                            ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                            ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                            ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                            ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+                            ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                            ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
+                            ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+                            ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
                             controller.Play();
                             controller1.Play();
                             myVlcControl.Media =
@@ -514,8 +514,8 @@ namespace ValneVia
                         dt.Rows.Add(path[arrLen - 1], filelocation.ToString());
 
                         listBox1.Items.Add(path[arrLen - 1]);
-                        ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                        ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
+                        ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                        ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
 
                         myVlcControl.Media =
                  new PathMedia(dt.Rows[dt.Rows.Count - 1]["Path"].ToString());
@@ -546,10 +546,10 @@ namespace ValneVia
                 Playit.Visibility = Visibility.Hidden;
                 Pauseit.Visibility = Visibility.Visible;
 
-                ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+                ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
+                ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+                ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
                 controller.Play();
                 controller1.Play();
                 Playit.Visibility = Visibility.Hidden;
@@ -571,10 +571,10 @@ namespace ValneVia
                 {
                     if(listBox1.SelectedItem.ToString()== dt.Rows[i]["Music"].ToString())
                     {
-                        ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                        ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                        ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+                        ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                        ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
+                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+                        ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
                         controller.Play();
                         controller1.Play();
                         myVlcControl.Media =
@@ -604,10 +604,10 @@ namespace ValneVia
                     listBox1.SelectedIndex = 0;
                     if (listBox1.SelectedItem.ToString() == dt.Rows[i]["Music"].ToString())
                     {
-                        ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                        ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                         ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+                        ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                        ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
+                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+                         ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
                         controller.Play();
                         controller1.Play();
                         myVlcControl.Media =
@@ -640,10 +640,10 @@ namespace ValneVia
                     listBox1.SelectedIndex = 0;
                     if (listBox1.SelectedItem.ToString() == dt.Rows[i]["Music"].ToString())
                     {
-                        ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                        ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                        ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+                        ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                        ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
+                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+                        ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
                         controller.Play();
                         controller1.Play();
                         myVlcControl.Media =
@@ -680,8 +680,8 @@ namespace ValneVia
 
         private void ButtonPauseClick(object sender, RoutedEventArgs e)
         {
-            ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-            ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+            ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+            ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
             fileIsPlaying = false;
             myVlcControl.Pause();
             controller.Pause();
@@ -704,8 +704,8 @@ namespace ValneVia
 
         private void ButtonStopClick(object sender, RoutedEventArgs e)
         {
-            ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-            ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+            ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+            ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
             fileIsPlaying = false;
             myVlcControl.Stop();
             sliderPosition.Value = 0;
@@ -1050,8 +1050,8 @@ namespace ValneVia
 
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
 
-                                    ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                    ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
                                     myVlcControl.Play();
                                 }
                             }
@@ -1073,9 +1073,9 @@ namespace ValneVia
                                  new PathMedia(dt.Rows[i]["Path"].ToString());
 
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
-                                    ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
                                     myVlcControl.Play();
-                                      ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
+                                      ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
                                 }
                             }
                         }
@@ -1100,8 +1100,8 @@ namespace ValneVia
 
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
 
-                                    ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                     ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                     ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
                                     myVlcControl.Play();
                                 }
                             }
@@ -1124,8 +1124,8 @@ namespace ValneVia
                                  new PathMedia(s);
 
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
-                                    ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                     ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                     ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
                                     myVlcControl.Play();
                                 }
                             }
@@ -1178,9 +1178,9 @@ namespace ValneVia
 
                                         myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
                                         myVlcControl.Play();
-                                        ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                                        ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
+                                        ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+                                        ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
                                         controller.Play();
                                     }
                                 }
@@ -1205,9 +1205,9 @@ namespace ValneVia
 
                                         myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
                                         myVlcControl.Play();
-                                        ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                                        ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
+                                        ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+                                        ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
                                         controller.Play();
                                     }
                                 }
@@ -1235,10 +1235,10 @@ namespace ValneVia
 
                                         myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
                                         myVlcControl.Play();
-                                        ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                         ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                                        ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                         ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+                                        ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                         ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+                                        ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
+                                         ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
                                         controller.Play();
                                         controller1.Play();
                                     }
@@ -1266,11 +1266,11 @@ namespace ValneVia
 
                                         myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
                                         myVlcControl.Play();
-                                        ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                         ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
+                                        ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                         ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
                                         controller.Play();
-                                        ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                        ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+                                        ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
+                                        ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
                                         controller1.Play();
                                     }
                                 }
@@ -1305,8 +1305,8 @@ namespace ValneVia
 
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
 
-                                    ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                    ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
                                     myVlcControl.Play();
                                 }
                             }
@@ -1327,8 +1327,8 @@ namespace ValneVia
                                  new PathMedia(dt.Rows[i]["Path"].ToString());
 
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
-                                    ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                    ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
                                     myVlcControl.Play();
                                 }
                             }
@@ -1353,8 +1353,8 @@ namespace ValneVia
 
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
 
-                                    ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                    ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
                                     myVlcControl.Play();
                                 }
                             }
@@ -1377,8 +1377,8 @@ namespace ValneVia
                                  new PathMedia(s);
 
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
-                                    ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                    ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
                                     myVlcControl.Play();
                                 }
                             }
@@ -1416,8 +1416,8 @@ namespace ValneVia
                     textBlockOpen.Visibility = Visibility.Collapsed;//removing welcome text
                     myVlcControl.Media = new PathMedia(file);//parsing it to vlccontrol 
                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
-                    ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                    ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
+                    ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                    ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
                     myVlcControl.Play();
                 }
                 e.Handled = true;
@@ -1953,8 +1953,8 @@ namespace ValneVia
                 myVlcControl.Media =
                   new PathMedia(fileDialog.FileName.ToString());
                 myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
-                ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                 ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
+                ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                 ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
                 myVlcControl.Play();
                 Playit.Visibility = Visibility.Hidden;
                 Pauseit.Visibility = Visibility.Visible;
@@ -1996,8 +1996,8 @@ namespace ValneVia
                 myVlcControl.Media =
                   new PathMedia(fileDialog.FileName.ToString());
                 myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
-                ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
+                ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
                 myVlcControl.Play();
                string[] path1 = fileDialog.FileName.ToString().Split('\\');
                arrlen = path1.Length;
@@ -2088,11 +2088,11 @@ namespace ValneVia
                     listBox1.SelectedIndex = count;
                     if (listBox1.SelectedItem.ToString() == dt.Rows[i]["Music"].ToString())
                     {
-                    ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                    ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
+                    ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                    ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
                     controller.Play();
-                    ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                    ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+                    ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
+                    ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
                     controller1.Play();
                         myVlcControl.Media =
                          new PathMedia(dt.Rows[i]["Path"].ToString());
@@ -2135,8 +2135,8 @@ namespace ValneVia
 
                                 myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
 
-                                ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
+                                ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
                                 myVlcControl.Play();
                             }
                         }
@@ -2159,8 +2159,8 @@ namespace ValneVia
 
                                 myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
 
-                                ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
+                                ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
                                 myVlcControl.Play();
                             }
                         }
@@ -2222,14 +2222,14 @@ namespace ValneVia
         {            
             if (!dancer.IsChecked)
             {
-                Dander2.Visibility = Visibility.Visible;
-                Dander4.Visibility = Visibility.Visible;
+                Dancer2.Visibility = Visibility.Visible;
+                Dancer4.Visibility = Visibility.Visible;
                 dancer.IsChecked = true;
             }
             else
             {
-                Dander2.Visibility = Visibility.Hidden;
-                Dander4.Visibility = Visibility.Hidden;
+                Dancer2.Visibility = Visibility.Hidden;
+                Dancer4.Visibility = Visibility.Hidden;
                 dancer.IsChecked = false;
             }
         }
@@ -2244,8 +2244,8 @@ namespace ValneVia
 
         private void RadioButton_Checked_2(object sender, RoutedEventArgs e)
         {
-            Dander2.Visibility = Visibility.Hidden;
-            Dander4.Visibility = Visibility.Hidden;
+            Dancer2.Visibility = Visibility.Hidden;
+            Dancer4.Visibility = Visibility.Hidden;
         }
 
         private void Faster_speed_click(object sender, EventArgs e)
@@ -2631,10 +2631,10 @@ namespace ValneVia
                 {
                     if (listBox1.SelectedItem.ToString() == dt.Rows[i]["Music"].ToString())
                     {
-                        ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                        ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                        ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+                        ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                        ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
+                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+                        ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
                         controller.Play();
                         controller1.Play();
                         WindowState = WindowState.Normal;
@@ -2672,10 +2672,10 @@ namespace ValneVia
                 {
                     if (listBox2.SelectedItem.ToString() == dt_fav.Rows[i]["Music"].ToString())
                     {
-                        ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                        ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                        ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+                        ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                        ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
+                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+                        ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
                         controller.Play();
                         controller1.Play();
                         fileInfo(dt_fav.Rows[i]["Dir"].ToString());
@@ -2747,10 +2747,10 @@ namespace ValneVia
 
                                 myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
                                 myVlcControl.Play();
-                                ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                                ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+                                ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
+                                ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+                                ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
                                 controller.Play();
                                 controller1.Play();
                             }
@@ -2782,8 +2782,8 @@ namespace ValneVia
 
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
 
-                                    ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                    ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
                                     myVlcControl.Play();
                                 }
                             }
@@ -2804,8 +2804,8 @@ namespace ValneVia
                                  new PathMedia(dt.Rows[i]["Path"].ToString());
 
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
-                                    ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                    ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
                                     myVlcControl.Play();
                                 }
                             }
@@ -2830,8 +2830,8 @@ namespace ValneVia
 
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
 
-                                    ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                    ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
                                     myVlcControl.Play();
                                 }
                             }
@@ -2854,8 +2854,8 @@ namespace ValneVia
                                  new PathMedia(s);
 
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
-                                    ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                    ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
                                     myVlcControl.Play();
                                 }
                             }
@@ -2893,10 +2893,10 @@ namespace ValneVia
 
                                         myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
                                         myVlcControl.Play();
-                                        ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                        ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                                        ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+                                        ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                        ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
+                                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+                                        ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
                                         controller.Play();
                                         controller1.Play();
                                     }
@@ -2922,10 +2922,10 @@ namespace ValneVia
 
                                         myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
                                         myVlcControl.Play();
-                                        ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                        ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                                        ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+                                        ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                        ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
+                                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+                                        ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
                                         controller.Play();
                                         controller1.Play();
                                     }
@@ -2954,10 +2954,10 @@ namespace ValneVia
 
                                         myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
                                         myVlcControl.Play();
-                                        ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                        ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                                        ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+                                        ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                        ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
+                                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+                                        ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
                                         controller.Play();
                                         controller1.Play();
                                     }
@@ -2985,10 +2985,10 @@ namespace ValneVia
 
                                         myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
                                         myVlcControl.Play();
-                                        ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                        ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                                        ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+                                        ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                        ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
+                                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+                                        ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
                                         controller.Play();
                                         controller1.Play();
                                     }
@@ -3023,8 +3023,8 @@ namespace ValneVia
 
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
 
-                                    ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                    ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
                                     myVlcControl.Play();
                                 }
                             }
@@ -3045,8 +3045,8 @@ namespace ValneVia
                                  new PathMedia(dt.Rows[i]["Path"].ToString());
 
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
-                                    ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                    ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
                                     myVlcControl.Play();
                                 }
                             }
@@ -3070,8 +3070,8 @@ namespace ValneVia
                                  new PathMedia(s);
 
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
-                                    ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                    ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
                                     myVlcControl.Play();
                                 }
                             }
@@ -3094,8 +3094,8 @@ namespace ValneVia
                                  new PathMedia(s);
 
                                     myVlcControl.Media.ParsedChanged += MediaOnParsedChanged;
-                                    ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                                    ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                                    ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
                                     myVlcControl.Play();
                                 }
                             }
@@ -3154,10 +3154,10 @@ namespace ValneVia
                     Playit.Visibility = Visibility.Hidden;
                     Pauseit.Visibility = Visibility.Visible;
                     
-                    ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                    ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                    ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                    ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+                    ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                    ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
+                    ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+                    ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
                     controller.Play();
                     controller1.Play();
                     Play.IsChecked = true;
@@ -3177,10 +3177,10 @@ namespace ValneVia
                     {
                         if (listBox1.SelectedItem.ToString() == dt.Rows[i]["Music"].ToString())
                         {
-                            ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                            ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                            ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                            ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+                            ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                            ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
+                            ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+                            ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
                             controller.Play();
                             controller1.Play();
                             myVlcControl.Media =
@@ -3212,10 +3212,10 @@ namespace ValneVia
                         listBox1.SelectedIndex = 0;
                         if (listBox1.SelectedItem.ToString() == dt.Rows[i]["Music"].ToString())
                         {
-                            ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                            ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                            ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                            ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+                            ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                            ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
+                            ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+                            ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
                             controller.Play();
                             controller1.Play();
                             myVlcControl.Media =
@@ -3250,10 +3250,10 @@ namespace ValneVia
                     listBox1.SelectedIndex = 0;
                     if (listBox1.SelectedItem.ToString() == dt.Rows[i]["Music"].ToString())
                     {
-                        ImageBehavior.SetRepeatBehavior(Dander3, new RepeatBehavior(9e+9));
-                        ImageBehavior.SetRepeatBehavior(Dander3A, new RepeatBehavior(9e+9));
-                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-                        ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+                        ImageBehavior.SetRepeatBehavior(Dancer3, new RepeatBehavior(9e+9));
+                        ImageBehavior.SetRepeatBehavior(Dancer3A, new RepeatBehavior(9e+9));
+                        ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+                        ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
                         controller.Play();
                         controller1.Play();
                         myVlcControl.Media =
@@ -3298,8 +3298,8 @@ namespace ValneVia
 
         private void OnMouseDownPauseMedia(object sender, MouseButtonEventArgs args)
         {
-            ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-            ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+            ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+            ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
             fileIsPlaying = false;
             myVlcControl.Pause();
             controller.Pause();
@@ -3321,8 +3321,8 @@ namespace ValneVia
 
         private void OnMouseDownStopMedia(object sender, MouseButtonEventArgs args)
         {
-            ImageAnimationController controller = ImageBehavior.GetAnimationController(Dander3);
-            ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dander3A);
+            ImageAnimationController controller = ImageBehavior.GetAnimationController(Dancer3);
+            ImageAnimationController controller1 = ImageBehavior.GetAnimationController(Dancer3A);
             fileIsPlaying = false;
             myVlcControl.Stop();
             sliderPosition.Value = 0;
